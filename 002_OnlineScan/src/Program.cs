@@ -30,7 +30,7 @@ namespace OnlineScan {
                  || !".TIFF-SCAN".ToUpper().Equals(Path.GetExtension(args[0]).ToUpper())
                  || String.IsNullOrEmpty(arguments.Where(m => m.ToUpper().EndsWith(".TIFF-SCAN")).FirstOrDefault())
                  || !File.Exists(arguments.Where(m => m.ToUpper().EndsWith(".TIFF-SCAN")).FirstOrDefault())) {
-                MessageBox.Show("Aplikácia musí by\u009D otvorená súborom TIFF-SCAN.", "Nepovolené použitie aplikácie.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Aplikácia musí by\u0165 otvorená súborom TIFF-SCAN.", "Nepovolené použitie aplikácie.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
