@@ -27,6 +27,20 @@ namespace OnlineScan.DI.EntryPoints {
         public static void Run(string[] args) => WinFormsEntryPoint.Run(args);
     }
 
+    /// <summary>
+    /// Prints the size of every page of each scan.
+    /// </summary>
+    public static class ConsoleEntryPoint {
+        public static void Run(string[] args) {
+            foreach (var file in args) {
+                var pages = ScanPages.Read(file);
+                for (int i = 0; i < pages.Length; i++) {
+                    Console.WriteLine("{0} {1}/{2}: {3} x {4}", Path.GetFileName(file), i + 1, pages.Length, pages[i].Width, pages[i].Height);
+                }
+            }
+        }
+    }
+
     static class ScanPages {
         /// <summary>
         /// Each page of the TIFF file, in order.
