@@ -23,9 +23,9 @@ namespace OnlineScan {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("sk-SK");
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("sk-SK");
 
-            // Accept exactly one argument: an existing file whose extension is .TIFF-SCAN in any
-            // letter case. The same name must also appear in the full command line.
-            if (args == null || args.Length != 1
+            // Accept exactly one argument besides /32BitHost: an existing file whose extension is
+            // .TIFF-SCAN in any letter case. The same name must also appear in the full command line.
+            if (args == null || args.Count(m => m != "/32BitHost") != 1
                  || !File.Exists(args[0])
                  || !".TIFF-SCAN".ToUpper().Equals(Path.GetExtension(args[0]).ToUpper())
                  || String.IsNullOrEmpty(arguments.Where(m => m.ToUpper().EndsWith(".TIFF-SCAN")).FirstOrDefault())
