@@ -8,7 +8,7 @@ using System.Threading;
 
 namespace OnlineScan {
     static class Program {
-        private const String constStringExtensionCopy = ".tiff";
+        private const String TiffExtension = ".tiff";
 
         /// <summary>
         /// The main entry point for the application.
